@@ -1,0 +1,14 @@
+namespace MeetingControl
+{
+    public enum ResponseErrorCodes
+    {
+        None,
+        Unknown,
+        VersionIncompatible,
+        InvalidHeader,
+        NullHeader,
+        NullResponse,
+        UnauthenciatedRequest,
+        PremiumUpgradeInProgress
+    }
+}

@@ -1,0 +1,7 @@
+namespace MeetingControl.ServerServices
+{
+    public interface IMeetingAppDetector
+    {
+        MeetingAppResult DetectRunningMeetingApp();
+    }
+}
