@@ -43,7 +43,7 @@ namespace App.Client
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
                 var computerName = AppBase.Instance.PlatformUtil.GetComputerName();
-                mainForm = new ServerControlForm(computerName);
+                mainForm = new ServerControlForm(version);
 
                 Application.Run(mainForm);
 

@@ -242,7 +242,7 @@ namespace App.Client
 
         private bool VerifyPremiumFFMpegVersion()
         {
-            if (!AppBase.Instance.IsFFmpegPremiumEditionEnabled())
+            if (AppBase.Instance.IsFFmpegPremiumEditionEnabled())
                 return true;
 
             if (_progressDialog.IsBusy) return false;

@@ -155,7 +155,7 @@ namespace App.Client
 
 		public override string GetDrivePathForData()
 		{
-			return Path.GetPathRoot(Environment.SystemDirectory);
+			return Path.GetPathRoot(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData));
 		}
 
 		public override Rectangle GetPrimaryScreenBounds()

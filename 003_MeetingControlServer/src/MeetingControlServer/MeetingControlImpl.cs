@@ -35,8 +35,8 @@ namespace MeetingControlServer
         public Action OnRecordingStopped { get; set; }
         public string ServerPassword { get; set; }
 
-        public const MessageFormatMajorVersions CurrentMessageFormatMajorVersion = MessageFormatMajorVersions.Version1;
-        public const MessageFormatMinorVersions CurrentMessageFormatMinorVersion = MessageFormatMinorVersions.Version1;
+        public const MessageFormatMajorVersions CurrentMessageFormatMajorVersion = MessageFormatMajorVersions.MajorVersion1;
+        public const MessageFormatMinorVersions CurrentMessageFormatMinorVersion = MessageFormatMinorVersions.MinorVersion1;
 
         private readonly StatusResponseAppResult m_defaultAppResult = new StatusResponseAppResult()
                                                                       {
@@ -51,7 +51,7 @@ namespace MeetingControlServer
         public MeetingControlImpl(AppBase appBase, IMeetingAppDetector meetingAppDetector)
         {
             m_appBase = appBase;
-            DeviceProfile serverDeviceProfile = m_appBase.GetServerDeviceProfile();
+            DeviceProfile serverDeviceProfile = m_appBase.StaticHelper_GetDeviceProfile();
 
             m_serverDeviceProfile = new DeviceProfile
                                     {
@@ -149,7 +149,7 @@ namespace MeetingControlServer
 
             StatusResponseAppResult appResult = AppResultToStatusResponseAppResult(runningAppResult);
 
-            return BuildFullStatusResponse(responseDeviceProfile, false, ResponseErrorCodes.ErrorCodeNone, isScreenRecorderHelperRecordingAudio, isScreenRecorderHelperRecordingVideo, hasMicrophone, hasSpeaker, hasWebcam, isMicrophoneDeviceMuted, isSpeakerMuted.HasValue && isSpeakerMuted.Value, speakerVolume.HasValue ? speakerVolume.Value : 0, appResult != null, appResult);
+            return BuildFullStatusResponse(responseDeviceProfile, false, ResponseErrorCodes.None, isScreenRecorderHelperRecordingAudio, isScreenRecorderHelperRecordingVideo, hasMicrophone, hasSpeaker, hasWebcam, isMicrophoneDeviceMuted, isSpeakerMuted.HasValue && isSpeakerMuted.Value, speakerVolume.HasValue ? speakerVolume.Value : 0, appResult != null, appResult);
         }
 
         private static StatusResponseAppResult AppResultToStatusResponseAppResult(MeetingAppResult runningAppResult)
@@ -174,7 +174,7 @@ namespace MeetingControlServer
             if (!TryExtractHeader(request.RequestHeader, out DeviceProfile responseDeviceProfile, out ResponseErrorCodes errorCode))
             {
                 Logs.Info("" + errorCode.ToString());
-                return BuildFullStatusResponseError(null, ResponseErrorCodes.ErrorCodeServerError);
+                return BuildFullStatusResponseError(null, ResponseErrorCodes.Unknown);
             }
 
             Logs.Info("");
@@ -194,7 +194,7 @@ namespace MeetingControlServer
             catch (Exception e)
             {
                 Logs.Error(e.ToString());
-                return BuildFullStatusResponseError(responseDeviceProfile, ResponseErrorCodes.ErrorCodeServerError);
+                return BuildFullStatusResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown);
             }
         }
 
@@ -215,16 +215,16 @@ namespace MeetingControlServer
         private bool TryExtractHeader(RequestHeader requestHeader, out DeviceProfile responseDeviceProfile, out ResponseErrorCodes errorCode)
         {
             responseDeviceProfile = null;
-            errorCode = ResponseErrorCodes.ErrorCodeNone;
+            errorCode = ResponseErrorCodes.None;
 
             if (requestHeader.MessageFormatMajorVersion != (uint)CurrentMessageFormatMajorVersion)
             {
-                errorCode = ResponseErrorCodes.ErrorCodeUnsupportedMessageFormat;
+                errorCode = ResponseErrorCodes.VersionIncompatible;
                 return false;
             }
             if (!string.Equals(requestHeader.ServerDeviceId, m_serverDeviceProfile.DeviceId))
             {
-                errorCode = ResponseErrorCodes.ErrorCodeInvalidServerDevice;
+                errorCode = ResponseErrorCodes.UnauthenciatedRequest;
                 return false;
             }
 
@@ -235,7 +235,7 @@ namespace MeetingControlServer
             catch (Exception e)
             {
                 Logs.Warning("", "", e.ToString());
-                errorCode = ResponseErrorCodes.ErrorCodeInvalidRequest;
+                errorCode = ResponseErrorCodes.InvalidHeader;
                 return false;
             }
 
@@ -265,7 +265,7 @@ namespace MeetingControlServer
             catch (Exception e)
             {
                 Logs.Error(e.ToString());
-                return BuildFullStatusResponseError(responseDeviceProfile, ResponseErrorCodes.ErrorCodeServerError);
+                return BuildFullStatusResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown);
             }
         }
 
@@ -277,7 +277,7 @@ namespace MeetingControlServer
             BuildSpeakerStatusResponseTask(out bool hasSpeaker, out bool? isSpeakerDeviceMuted, out int? speakerVolume);
             
             bool isSpeakerMuted = isSpeakerDeviceMuted.HasValue && isSpeakerDeviceMuted.Value;
-            ResponseHeader responseHeader = BuildResponseHeader(responseDeviceProfile, isScreenRecorderHelperRecordingAudio, isScreenRecorderHelperRecordingVideo, false, ResponseErrorCodes.ErrorCodeNone);
+            ResponseHeader responseHeader = BuildResponseHeader(responseDeviceProfile, isScreenRecorderHelperRecordingAudio, isScreenRecorderHelperRecordingVideo, false, ResponseErrorCodes.None);
             int intSpeakerVolume = speakerVolume.HasValue ? speakerVolume.Value : 0;
 
             return Task.FromResult(new SpeakerStatusResponse
@@ -329,7 +329,7 @@ namespace MeetingControlServer
             catch (Exception e)
             {
                 Logs.Error(e.ToString());
-                return BuildSpeakerStatusResponseError(responseDeviceProfile, ResponseErrorCodes.ErrorCodeServerError);
+                return BuildSpeakerStatusResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown);
             }
         }
 
@@ -355,7 +355,7 @@ namespace MeetingControlServer
             catch (Exception e)
             {
                 Logs.Error(e.ToString());
-                return BuildSpeakerStatusResponseError(responseDeviceProfile, ResponseErrorCodes.ErrorCodeServerError);
+                return BuildSpeakerStatusResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown);
             }
         }
 
@@ -380,7 +380,7 @@ namespace MeetingControlServer
             catch (Exception e)
             {
                 Logs.Error(e.ToString());
-                return BuildFullStatusResponseError(responseDeviceProfile, ResponseErrorCodes.ErrorCodeServerError);
+                return BuildFullStatusResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown);
             }
         }
 
@@ -388,7 +388,7 @@ namespace MeetingControlServer
         {
             bool isScreenRecorderHelperRecordingAudio = m_appBase.PlatformUtil.ScreenRecorderService.IsRecordingAudio;
             bool isScreenRecorderHelperRecordingVideo = m_appBase.PlatformUtil.ScreenRecorderService.IsRecordingVideo;
-            ResponseHeader responseHeader = BuildResponseHeader(responseDeviceProfile, isScreenRecorderHelperRecordingAudio, isScreenRecorderHelperRecordingVideo, false, ResponseErrorCodes.ErrorCodeNone);
+            ResponseHeader responseHeader = BuildResponseHeader(responseDeviceProfile, isScreenRecorderHelperRecordingAudio, isScreenRecorderHelperRecordingVideo, false, ResponseErrorCodes.None);
 
             StatusResponseAppResult appResult = null;
 
@@ -432,7 +432,7 @@ namespace MeetingControlServer
             catch (Exception e)
             {
                 Logs.Error(e.ToString());
-                return BuildStatusResponseError(responseDeviceProfile, ResponseErrorCodes.ErrorCodeServerError);
+                return BuildStatusResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown);
             }
         }
 
@@ -452,7 +452,7 @@ namespace MeetingControlServer
             catch (Exception e)
             {
                 Logs.Error(e.ToString());
-                return BuildStatusResponseError(responseDeviceProfile, ResponseErrorCodes.ErrorCodeServerError);
+                return BuildStatusResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown);
             }
         }
 
@@ -489,7 +489,7 @@ namespace MeetingControlServer
             catch (Exception e)
             {
                 Logs.Error(e.ToString());
-                return BuildStatusResponseError(responseDeviceProfile, ResponseErrorCodes.ErrorCodeServerError);
+                return BuildStatusResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown);
             }
         }
 
@@ -514,7 +514,7 @@ namespace MeetingControlServer
             catch (Exception e)
             {
                 Logs.Error(e.ToString());
-                return BuildStatusResponseError(responseDeviceProfile, ResponseErrorCodes.ErrorCodeServerError);
+                return BuildStatusResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown);
             }
         }
 
@@ -523,7 +523,7 @@ namespace MeetingControlServer
             bool isScreenRecorderHelperRecordingAudio = m_appBase.PlatformUtil.ScreenRecorderService.IsRecordingAudio;
             bool isScreenRecorderHelperRecordingVideo = m_appBase.PlatformUtil.ScreenRecorderService.IsRecordingVideo;
 
-            ResponseHeader responseHeader = BuildResponseHeader(responseDeviceProfile, isScreenRecorderHelperRecordingAudio, isScreenRecorderHelperRecordingVideo, false, ResponseErrorCodes.ErrorCodeNone);
+            ResponseHeader responseHeader = BuildResponseHeader(responseDeviceProfile, isScreenRecorderHelperRecordingAudio, isScreenRecorderHelperRecordingVideo, false, ResponseErrorCodes.None);
 
             return new MeetingControlProto.ScreenCaptureResponse
                    {
@@ -605,7 +605,7 @@ namespace MeetingControlServer
                                         MethodBase.GetCurrentMethod().Name,
                                         $"Capture Primary Screen, Exception: {e.Message}");
 
-                videoTask = responseStream.WriteAsync(BuildScreenCaptureResponseError(responseDeviceProfile, ResponseErrorCodes.ErrorCodeServerError));
+                videoTask = responseStream.WriteAsync(BuildScreenCaptureResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown));
             }
 
             return videoTask;
@@ -661,7 +661,7 @@ namespace MeetingControlServer
             catch (Exception e)
             {
                 Logs.Error(e.ToString());
-                return BuildStatusResponseError(responseDeviceProfile, ResponseErrorCodes.ErrorCodeServerError);
+                return BuildStatusResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown);
             }
         }
 
@@ -681,7 +681,7 @@ namespace MeetingControlServer
             catch (Exception e)
             {
                 Logs.Error(e.ToString());
-                return BuildStatusResponseError(responseDeviceProfile, ResponseErrorCodes.ErrorCodeServerError);
+                return BuildStatusResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown);
             }
         }
 
@@ -739,7 +739,7 @@ namespace MeetingControlServer
                                         MethodBase.GetCurrentMethod().Name,
                                         $"Capture Clipped Screen, Exception: {e.Message}");
 
-                videoTask = responseStream.WriteAsync(BuildScreenCaptureResponseError(responseDeviceProfile, ResponseErrorCodes.ErrorCodeServerError));
+                videoTask = responseStream.WriteAsync(BuildScreenCaptureResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown));
             }
 
             return videoTask;
@@ -756,7 +756,7 @@ namespace MeetingControlServer
             {
                 if (!OnVerifyPremiumEdition())
                 {
-                    return BuildStatusResponseError(responseDeviceProfile, ResponseErrorCodes.ErrorCodePremiumBuildFailedToActivate);
+                    return BuildStatusResponseError(responseDeviceProfile, ResponseErrorCodes.PremiumUpgradeInProgress);
                 }
                 
                 return BuildStatusResponse(responseDeviceProfile);
@@ -764,7 +764,7 @@ namespace MeetingControlServer
             catch (Exception e)
             {
                 Logs.Error(e.ToString());
-                return BuildStatusResponseError(responseDeviceProfile, ResponseErrorCodes.ErrorCodeServerError);
+                return BuildStatusResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown);
             }
         }
     }

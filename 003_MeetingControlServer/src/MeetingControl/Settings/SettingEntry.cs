@@ -13,7 +13,7 @@ namespace MeetingControl.Settings
         /// Recomputed on every read from Group, SEPARATOR and Name, so it always matches them; a
         /// null Group or Name concatenates as empty text rather than throwing.
         /// </summary>
-        public string Key { get {  return Group + SettingManager.SEPARATOR + Name; } }
+        public string Key { get {  return Group + SettingsManager.SEPARATOR + Name; } }
         public SettingEntryBase(string group, string name)
         {
             Group = group;

@@ -7,6 +7,8 @@ namespace MeetingControl.Settings
 {
     public class SettingsManager
     {
+        public const string SEPARATOR = ".";
+
         #region Ctor & IoC
         private readonly IPropertyContainer _propertyContainer;
 

@@ -8,7 +8,6 @@ using Google.Protobuf;
 using Grpc.Core;
 using MeetingControl.Helpers;
 using MeetingControl.Models;
-using MeetingControl.MessageFormats;
 using MeetingControl.Settings;
 using MeetingControlInterface;
 using MeetingControlServer.MeetingAppServices;
@@ -231,8 +230,8 @@ namespace MeetingControlServer.Core
 						IpAddress = ip,
 						Port = port.Value,
 						DeviceId = device.DeviceId,
-						MajorVersion = MeetingControl.MessageFormatMajorVersions.MF_MajorVersion_1,
-						MinorVersion = MeetingControl.MessageFormatMinorVersions.MF_MinorVersion_CurrentVersion
+						MajorVersion = MeetingControl.MessageFormatMajorVersions.MajorVersion1,
+						MinorVersion = MeetingControl.MessageFormatMinorVersions.MinorVersion1
 					});
 					connectionImpls.Add(impl);
 				}
@@ -319,6 +318,11 @@ namespace MeetingControlServer.Core
 				return _properties.Result;
 			}
 		}
+
+		/// <summary>
+		/// The properties file that the deserializer writes.
+		/// </summary>
+		public string FilePath => Path.Combine(GetAppDataFolder(), MeetingControlServer.Helpers.XFormsDeserializer.PropertiesFileName);
 
 		public void BeginInvokeOnMainThread(Action action)
 		{

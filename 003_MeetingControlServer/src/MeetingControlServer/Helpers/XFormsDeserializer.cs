@@ -9,7 +9,7 @@ namespace MeetingControlServer.Helpers
 {
     internal sealed class XFormsDeserializer : IDeserializer
     {
-        private const string PropertiesFileName = "PropertyStore.forms";
+        internal const string PropertiesFileName = "PropertyStore.forms";
 
         public Task<IDictionary<string, object>> DeserializePropertiesAsync()
         {

@@ -5,7 +5,7 @@ namespace MeetingControlServer.MeetingAppServices
 {
     public class MeetingAppDetector : IMeetingAppDetector
     {
-        private readonly List<IMeetingAppService> _meetingAppServiceList;
+        private readonly List<IMeetingAppService> _meetingAppServiceList = new List<IMeetingAppService> { new Teams(), new Skype() };
 
         public MeetingAppResult DetectRunningMeetingApp()
         {

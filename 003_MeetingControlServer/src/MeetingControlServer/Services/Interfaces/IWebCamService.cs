@@ -1,0 +1,7 @@
+namespace MeetingControlServer.Services.Interfaces
+{
+    public interface IWebCamService
+    {
+        bool HasWebCam();
+    }
+}
