@@ -1,6 +1,6 @@
 // Stand-in for Ookii.Dialogs.WinForms' ProgressDialog, which is not served here: a plain WinForms
 // dialog with a progress bar. ShowDialog shows it while DoWork runs on a background worker and
-// closes it when the work ends.
+// closes it when the work has ended.
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -20,7 +20,6 @@ namespace Ookii.Dialogs.WinForms
             container?.Add(this);
             _worker.DoWork += (sender, e) => DoWork?.Invoke(this, e);
             _worker.ProgressChanged += Worker_ProgressChanged;
-            _worker.RunWorkerCompleted += (sender, e) => _form?.Close();
         }
 
         public event DoWorkEventHandler DoWork;
@@ -47,8 +46,21 @@ namespace Ookii.Dialogs.WinForms
             })
             {
                 _form.Controls.AddRange(new Control[] { _textLabel, _progressBar, _descriptionLabel });
-                _form.Shown += (sender, e) => _worker.RunWorkerAsync();
+                // Closes once the work has ended; a timer, so that a message box that the work
+                // left open on top is dismissed first.
+                var closeWhenDone = new Timer { Interval = 100 };
+                closeWhenDone.Tick += (sender, e) =>
+                {
+                    if (!_worker.IsBusy)
+                        _form.Close();
+                };
+                _form.Shown += (sender, e) =>
+                {
+                    _worker.RunWorkerAsync();
+                    closeWhenDone.Start();
+                };
                 _form.ShowDialog(owner);
+                closeWhenDone.Dispose();
             }
             _form = null;
         }

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using App.Client;
@@ -50,6 +52,16 @@ namespace MeetingControl.Tests
 
         /// <summary>Runs an action on the window's thread and waits for it.</summary>
         internal T OnUiThread<T>(Func<T> action) => (T)Form.Invoke(action);
+
+        internal T Control<T>(string name) where T : Control => (T)Form.Controls.Find(name, true).Single();
+
+        internal string[] DeviceNames() =>
+            OnUiThread(() => Control<ListView>("lv_Devices").Items.Cast<ListViewItem>().Select(item => item.Text).ToArray());
+
+        /// <summary>Calls one of the window's own handlers on its thread, as a click or tick would.</summary>
+        internal void CallHandler(string name) => OnUiThread(() => typeof(ServerControlForm)
+            .GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(Form, new object[] { Form, EventArgs.Empty }));
 
         internal static bool WaitFor(Func<bool> condition, int seconds = 20)
         {
