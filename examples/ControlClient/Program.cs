@@ -80,6 +80,12 @@ namespace ControlClient
                 Console.Error.WriteLine($"call failed: {e.Status.StatusCode} {e.Status.Detail}");
                 return 1;
             }
+            catch (Exception e) when (e is ArgumentException || e is FormatException)
+            {
+                Console.Error.WriteLine(e.Message);
+                Console.Error.WriteLine(Usage);
+                return 2;
+            }
             finally
             {
                 channel.ShutdownAsync().Wait();
