@@ -42,7 +42,6 @@ namespace App.Client
 
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                var computerName = AppBase.Instance.PlatformUtil.GetComputerName();
                 mainForm = new ServerControlForm(version);
 
                 Application.Run(mainForm);
