@@ -28,8 +28,8 @@ namespace App.Client
         private const string PREMIUM_FFMPEG = "Premium";
         private const int WM_QUERYENDSESSION = 0x0011;
 
-        private List<ServerConnection> _connections;
-        private List<MeetingControlImpl> _services;
+        private List<ServerConnection> _connections = new List<ServerConnection>();
+        private List<MeetingControlImpl> _services = new List<MeetingControlImpl>();
         private ConcurrentDictionary<string, ClientEntry> _dictionaryClients;
         private Timer _timerForScanUnconnectedClients;
         private AreaForm _areaForm;
@@ -580,9 +580,6 @@ namespace App.Client
 
         private void btn_regenConnInfo_Click(object sender, EventArgs e)
         {
-            if (this._connections.Count <= 0)
-                return;
-
             foreach (var service in _services)
             {
                 service.OnClientPing = null;

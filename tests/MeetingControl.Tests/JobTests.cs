@@ -210,18 +210,20 @@ namespace MeetingControl.Tests
         }
 
         [Fact]
-        public void Reload_ip_restarts_the_servers_on_the_saved_ports_and_redraws_the_qr_code()
+        public void Reload_ip_starts_the_servers_again_after_a_start_that_failed()
         {
             int savedPort = AppBase.Instance.Servers.Single().Ports.Single().BoundPort;
-            var qrCode = _program.Control<PictureBox>("pb_ConnectionInfo");
-            var imageBefore = _program.OnUiThread(() => qrCode.BackgroundImage);
+            AppBase.Instance.ShutdownServer();
+            var holder = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, savedPort);
+            holder.Start();
+            _program.CallHandler("btn_regenConnInfo_Click");
+            Assert.Empty(AppBase.Instance.Servers);
+            holder.Stop();
 
             _program.CallHandler("btn_regenConnInfo_Click");
 
             Assert.Equal(savedPort, AppBase.Instance.Servers.Single().Ports.Single().BoundPort);
-            var imageAfter = _program.OnUiThread(() => qrCode.BackgroundImage);
-            Assert.NotNull(imageAfter);
-            Assert.NotSame(imageBefore, imageAfter);
+            Assert.Equal("127.0.0.1", _program.OnUiThread(() => _program.Control<Label>("lbl_connMessage").Text));
             using (var phone = new Phone("After reload"))
                 Assert.False(phone.Client.Connect(phone.Status()).ResponseHeader.HasError);
         }
