@@ -79,7 +79,9 @@ namespace MeetingControl.Tests
                 Assert.Equal((uint)ResponseErrorCodes.UnauthenciatedRequest, wrongServer.ResponseHeader.ErrorCode);
                 var connect = phone.Client.Connect(phone.Status());
                 Assert.True(connect.ResponseHeader.HasError);
-                Assert.Equal((uint)ResponseErrorCodes.Unknown, connect.ResponseHeader.ErrorCode);
+                Assert.Equal((uint)ResponseErrorCodes.UnauthenciatedRequest, connect.ResponseHeader.ErrorCode);
+                Assert.Empty(Phone.Join(phone.Client.CaptureScreen(phone.Status()), out var capture));
+                Assert.Equal((uint)ResponseErrorCodes.UnauthenciatedRequest, capture.ResponseHeader.ErrorCode);
 
                 AppBase.Instance.PlatformUtil.MicrophoneService.HasMicrophone(out bool? mutedAfter, out string _);
                 Assert.Equal(mutedBefore, mutedAfter);

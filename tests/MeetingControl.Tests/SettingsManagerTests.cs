@@ -16,7 +16,7 @@ namespace MeetingControl.Tests
         }
 
         [Fact]
-        public void Missing_key_gives_the_default_as_not_saved_and_a_bad_value_gives_the_default()
+        public void Missing_key_gives_the_default_as_not_saved_and_a_bad_or_null_value_gives_the_default()
         {
             var manager = AppBase.Instance.SettingsManager;
             var missing = manager.GetSetting(new SettingEntryInt("Test", "Missing", 7));
@@ -28,6 +28,10 @@ namespace MeetingControl.Tests
             var bad = manager.GetSetting(flag);
             Assert.True(bad.BoolValue);
             Assert.True(bad.IsSaved);
+
+            var text = new SettingEntryString("Test", "Text", "default");
+            AppBase.Instance.Properties[text.Key] = null;
+            Assert.Equal("default", manager.GetSetting(text).StringValue);
         }
 
         [Fact]

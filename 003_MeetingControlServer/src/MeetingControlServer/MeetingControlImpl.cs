@@ -174,7 +174,7 @@ namespace MeetingControlServer
             if (!TryExtractHeader(request.RequestHeader, out DeviceProfile responseDeviceProfile, out ResponseErrorCodes errorCode))
             {
                 Logs.Info("" + errorCode.ToString());
-                return BuildFullStatusResponseError(null, ResponseErrorCodes.Unknown);
+                return BuildFullStatusResponseError(null, errorCode);
             }
 
             Logs.Info("");
@@ -551,7 +551,7 @@ namespace MeetingControlServer
 
                        Width = 0,
                        Height = 0,
-                       CaptureData = null
+                       CaptureData = ByteString.Empty
             };
         }
 

@@ -135,9 +135,9 @@ namespace MeetingControl.Settings
             if (!_propertyContainer.Properties.ContainsKey(setting.Key))
                 return new SettingValueString(setting, setting.DefaultValue, false);
 
-            // A stored null makes ToString throw here; only an empty text falls back to the
-            // default, and the value still counts as saved.
-            var value = _propertyContainer.Properties[setting.Key].ToString();
+            // A stored null or an empty text falls back to the default, and the value still
+            // counts as saved.
+            var value = _propertyContainer.Properties[setting.Key]?.ToString();
 
             if (string.IsNullOrEmpty(value))
                 value = setting.DefaultValue;

@@ -186,6 +186,7 @@ namespace MeetingControlServer.Core
 				}
 				catch (Exception ex)
 				{
+					Logs.Error("EventStarterService: "+ex.ToString());
 				}
 			}
 

@@ -159,6 +159,7 @@ namespace MeetingControlServer.MeetingAppServices
                 return true;
 
             webCamBtn.Invoke();
+            _isWebCamOpened = value;
 
             return true;
         }
@@ -180,6 +181,7 @@ namespace MeetingControlServer.MeetingAppServices
                 return true;
 
             microphoneBtn.Invoke();
+            _isMicrophoneOpened = value;
 
             return true;
         }

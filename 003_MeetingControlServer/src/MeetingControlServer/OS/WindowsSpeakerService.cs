@@ -80,9 +80,12 @@ namespace MeetingControlServer.OS
                     {
                         if ((Speaker.FriendlyName != null) && (_fallbackMutedSpeakerVolume.HasValue) && (Speaker.FriendlyName.Equals(_fallbackMutedSpeakerName)))
                         {
-                           Speaker.Volume = _fallbackMutedSpeakerVolume.Value;
-                            _fallbackMutedSpeakerVolume = null;
-                            _fallbackMutedSpeakerName = null;
+                            if (!Mute)
+                            {
+                                Speaker.Volume = _fallbackMutedSpeakerVolume.Value;
+                                _fallbackMutedSpeakerVolume = null;
+                                _fallbackMutedSpeakerName = null;
+                            }
                             Result = true;
                         }
                         else
