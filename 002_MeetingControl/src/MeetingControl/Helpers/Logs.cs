@@ -50,7 +50,11 @@ namespace MeetingControl.Helpers
 
         public static void Fatal(string label, string key, string value) => LogDetailed(label, key, value, LogLevel.Fatal);
 
-        public static void TaskStart( string task) => Logic(task, LogLevel.Task);
+        public static void TaskStart( string task)
+        {
+            taskStartTimes[task] = DateTime.Now;
+            Logic(task, LogLevel.Task);
+        }
 
         public static void TaskComplted(string task)
         {
@@ -105,6 +109,8 @@ namespace MeetingControl.Helpers
                     log = log + " F " + message;
                 else
                     log = log + " " + message;
+
+                Trace.WriteLine(log);
             }
 
             AnalyticsReportLogic(label, key, value, level);

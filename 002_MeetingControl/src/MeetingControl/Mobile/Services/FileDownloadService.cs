@@ -30,14 +30,13 @@ namespace MeetingControl.Mobile.Services
             {
                 Proxy = proxy
             })
+            // Cancelling the token aborts the transfer, which then ends the awaited task as
+            // cancelled or failed rather than returning false.
+            using (cancellationToken.Register(() =>
             {
-                // Cancelling the token aborts the transfer, which then ends the awaited task as
-                // cancelled or failed rather than returning false.
-                cancellationToken.Register(() =>
-                {
-                    client.CancelAsync();
-                });
-
+                client.CancelAsync();
+            }))
+            {
                 client.DownloadProgressChanged += Client_DownloadProgressChanged;
 
                 // Errors surface as exceptions, so the method never returns false.
