@@ -99,6 +99,7 @@ namespace App.Client
             screenRecorderService.OnRecordingStarted += ScreenRecorder_OnRecordingStarted;
             if (screenRecorderService.RestoreRecordingStatus())
             {
+                this._captureScreenRecordingStarted = true;
                 this.pb_pause.Visible = true;
                 this.btn_StopRecording.Visible = true;
             }
@@ -356,7 +357,7 @@ namespace App.Client
 
         private void OnScreenSharingDeviceAlive(DeviceProfile profile, bool end)
         {
-            if (!_dictionaryClients.ContainsKey(profile.DeviceId))
+            if (!_dictionaryClients.TryGetValue(profile.DeviceId, out var entry))
             {
                 var item = new System.Windows.Forms.ListViewItem(profile.DeviceName, GetDeviceTypeIconIndex(profile.DeviceType));
                 item.Tag = profile.DeviceId;
@@ -365,7 +366,6 @@ namespace App.Client
                 return;
             }
 
-            var entry = _dictionaryClients[profile.DeviceId];
             var storedProfile = entry.Profile;
             var entryItem = entry.Item;
             var nameChanged = false;
@@ -416,11 +416,8 @@ namespace App.Client
 
         private void OnScreenSharingDeviceDisconnected(DeviceProfile profile)
         {
-            if (!this._dictionaryClients.ContainsKey(profile.DeviceId))
+            if (!this._dictionaryClients.TryRemove(profile.DeviceId, out var removedEntry))
                 return;
-
-            var removedEntry = this._dictionaryClients[profile.DeviceId];
-            this._dictionaryClients.TryRemove(profile.DeviceId, out _);
 
             this.lv_Devices.BeginInvoke(new Action(() =>
             {

@@ -96,8 +96,9 @@ namespace App.Client
 		{
 			ManagementScope scope = new ManagementScope(TextResources.Decode("", 63276));
 			ObjectQuery query = new ObjectQuery(String.Format(TextResources.Decode("", 61106), EscapeWql(adapter.Id)));
-			ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query);
-			return (searcher.Get().Count > Zero);
+			using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query))
+			using (ManagementObjectCollection results = searcher.Get())
+				return (results.Count > Zero);
 		}
 
 		public override IEnumerable<string> GetPhysicalIPAdresses()
@@ -137,7 +138,7 @@ namespace App.Client
 			if (process == null)
 				return true;
 
-			if (!AttachConsole((uint)process.Id)) return true;
+			if (!AttachConsole((uint)process.Id)) return false;
 			SetConsoleCtrlHandler(null, true);
 			try
 			{
@@ -209,6 +210,7 @@ namespace App.Client
 			finally
 			{
 				g.ReleaseHdc(hdc);
+				g.Dispose();
 			}
 
 			return result;
@@ -220,9 +222,11 @@ namespace App.Client
 			{
 				string valueName = TextResources.Decode("", 58951);
 				string location = Assembly.GetExecutingAssembly().Location;
-				RegistryKey key = Registry.CurrentUser.OpenSubKey(TextResources.Decode("", 59348), true);
-				if (enable) key.SetValue(valueName, location);
-				else key.DeleteValue(valueName, false);
+				using (RegistryKey key = Registry.CurrentUser.OpenSubKey(TextResources.Decode("", 59348), true))
+				{
+					if (enable) key.SetValue(valueName, location);
+					else key.DeleteValue(valueName, false);
+				}
 				return true;
 			}
 			catch (Exception) { }
