@@ -51,7 +51,7 @@ namespace MeetingControlServer
         public MeetingControlImpl(AppBase appBase, IMeetingAppDetector meetingAppDetector)
         {
             m_appBase = appBase;
-            DeviceProfile serverDeviceProfile = m_appBase.StaticHelper_GetDeviceProfile();
+            DeviceProfile serverDeviceProfile = m_appBase.GetServerDeviceProfile();
 
             m_serverDeviceProfile = new DeviceProfile
                                     {
@@ -274,7 +274,7 @@ namespace MeetingControlServer
             bool isScreenRecorderHelperRecordingAudio = m_appBase.PlatformUtil.ScreenRecorderService.IsRecordingAudio;
             bool isScreenRecorderHelperRecordingVideo = m_appBase.PlatformUtil.ScreenRecorderService.IsRecordingVideo;
 
-            BuildSpeakerStatusResponseTask(out bool hasSpeaker, out bool? isSpeakerDeviceMuted, out int? speakerVolume);
+            GetSpeakerState(out bool hasSpeaker, out bool? isSpeakerDeviceMuted, out int? speakerVolume);
             
             bool isSpeakerMuted = isSpeakerDeviceMuted.HasValue && isSpeakerDeviceMuted.Value;
             ResponseHeader responseHeader = BuildResponseHeader(responseDeviceProfile, isScreenRecorderHelperRecordingAudio, isScreenRecorderHelperRecordingVideo, false, ResponseErrorCodes.None);
@@ -316,7 +316,7 @@ namespace MeetingControlServer
 
             try
             {
-                BuildSpeakerStatusResponseTask(out bool _, out bool? isSpeakerDeviceMuted, out int? _);
+                GetSpeakerState(out bool _, out bool? isSpeakerDeviceMuted, out int? _);
 
                 if (request.ShouldMute != isSpeakerDeviceMuted)
                 {
@@ -333,7 +333,7 @@ namespace MeetingControlServer
             }
         }
 
-        private void BuildSpeakerStatusResponseTask(out bool hasSpeaker, out bool? isSpeakerDeviceMuted, out int? speakerVolume)
+        private void GetSpeakerState(out bool hasSpeaker, out bool? isSpeakerDeviceMuted, out int? speakerVolume)
         {
             ISpeakerService speakerService = m_appBase.PlatformUtil.SpeakerService;
             hasSpeaker = speakerService.HasSpeaker(out isSpeakerDeviceMuted, out speakerVolume);
@@ -562,7 +562,7 @@ namespace MeetingControlServer
                 return responseStream.WriteAsync(BuildScreenCaptureResponseError(responseDeviceProfile, errorCode));
             }
 
-            Task videoTask;
+            Task sendTask;
 
             try
             {
@@ -590,9 +590,9 @@ namespace MeetingControlServer
                             int width = bitmap.Width;
                             int height = bitmap.Height;
                             
-                            videoTask = Task.Run(async () =>
+                            sendTask = Task.Run(async () =>
                             {
-                                await SendVideo(responseStream, responseDeviceProfile, width, height, image);
+                                await SendImageChunks(responseStream, responseDeviceProfile, width, height, image);
                                 Logs.Info("", "", image.Length.ToString());
                             });
                         }
@@ -605,13 +605,13 @@ namespace MeetingControlServer
                                         MethodBase.GetCurrentMethod().Name,
                                         $"Capture Primary Screen, Exception: {e.Message}");
 
-                videoTask = responseStream.WriteAsync(BuildScreenCaptureResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown));
+                sendTask = responseStream.WriteAsync(BuildScreenCaptureResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown));
             }
 
-            return videoTask;
+            return sendTask;
         }
 
-        private async Task SendVideo(IServerStreamWriter<ScreenCaptureResponse> responseStream, DeviceProfile responseDeviceProfile, int width, int height, byte[] image)
+        private async Task SendImageChunks(IServerStreamWriter<ScreenCaptureResponse> responseStream, DeviceProfile responseDeviceProfile, int width, int height, byte[] image)
         {
             int totalCount = -1;
             List<MemoryStream> imageChunks = null;
@@ -694,7 +694,7 @@ namespace MeetingControlServer
                 return responseStream.WriteAsync(BuildScreenCaptureResponseError(responseDeviceProfile, errorCode));
             }
 
-            Task videoTask;
+            Task sendTask;
 
             try
             {
@@ -724,9 +724,9 @@ namespace MeetingControlServer
                             int width = bitmap.Width;
                             int height = bitmap.Height;
                             
-                            videoTask = Task.Run(async () =>
+                            sendTask = Task.Run(async () =>
                             {
-                                await SendVideo(responseStream, responseDeviceProfile, width, height, image);
+                                await SendImageChunks(responseStream, responseDeviceProfile, width, height, image);
                                 Logs.Info("", "", image.Length.ToString());
                             });
                         }
@@ -739,10 +739,10 @@ namespace MeetingControlServer
                                         MethodBase.GetCurrentMethod().Name,
                                         $"Capture Clipped Screen, Exception: {e.Message}");
 
-                videoTask = responseStream.WriteAsync(BuildScreenCaptureResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown));
+                sendTask = responseStream.WriteAsync(BuildScreenCaptureResponseError(responseDeviceProfile, ResponseErrorCodes.Unknown));
             }
 
-            return videoTask;
+            return sendTask;
         }
 
         public override Task<StatusResponse> EnablePremiumEdition(StatusRequest request, ServerCallContext context)

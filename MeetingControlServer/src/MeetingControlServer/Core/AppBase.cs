@@ -33,7 +33,7 @@ namespace MeetingControlServer.Core
 		private static AppBase _instance;
 		private static readonly SemaphoreSlim semaphor = new SemaphoreSlim(1, 1);
 		private Dictionary<string, ResourceInfo> allresources = new Dictionary<string, ResourceInfo>();
-		private IPlatformUtil PlatformUtil_lcl;
+		private IPlatformUtil _platformUtil;
 		private Dictionary<string, string> _plattformFilePaths = new Dictionary<string, string>();
 		private readonly string _appVersion;
 		private List<Server> _grpcServers;
@@ -52,10 +52,10 @@ namespace MeetingControlServer.Core
 
 		public IPlatformUtil PlatformUtil
 		{
-			get { return PlatformUtil_lcl; }
+			get { return _platformUtil; }
 			private set
 			{
-				PlatformUtil_lcl = value;
+				_platformUtil = value;
 			}
 		}
 
@@ -87,13 +87,13 @@ namespace MeetingControlServer.Core
 			_settingsManager = new SettingsManager(this);
 			_settingsManager.Init(AppSettings.AllSettings, (settingList) =>
 			{
-				string driveRec = PlatformUtil.GetDrivePathForData();
+				string dataDrivePath = PlatformUtil.GetDrivePathForData();
 				for (int i = 0; i < settingList.Count; i++)
 				{
-					SettingValueBase b = settingList[i];
-					if (AppSettings.RecordingFolderPath.Equals(b.SettingEntry))
+					SettingValueBase settingValue = settingList[i];
+					if (AppSettings.RecordingFolderPath.Equals(settingValue.SettingEntry))
 					{
-						if (b is SettingValueString stringSetting)
+						if (settingValue is SettingValueString stringSetting)
 						{
 							if (!String.IsNullOrEmpty(stringSetting.StringValue))
 							{
@@ -101,7 +101,7 @@ namespace MeetingControlServer.Core
 							}
 							SettingValueString recPathSetting = SettingsManager.GetSetting(AppSettings.RecordingFolderPath) as SettingValueString;
 							{
-								string recPath = Path.Combine(driveRec, AppMeta.recordingsDefaultSubFolder);
+								string recPath = Path.Combine(dataDrivePath, AppMeta.recordingsDefaultSubFolder);
 								if (!Directory.Exists(recPath))
 								{
 									Directory.CreateDirectory(recPath);
@@ -115,40 +115,40 @@ namespace MeetingControlServer.Core
 					}
 
 
-					if (AppSettings.ScreenshotFolderPath.Equals(b.SettingEntry))
+					if (AppSettings.ScreenshotFolderPath.Equals(settingValue.SettingEntry))
 					{
-						if (b is SettingValueString stringSetting)
+						if (settingValue is SettingValueString stringSetting)
 						{
 							if (!String.IsNullOrEmpty(stringSetting.StringValue))
 							{
 								continue;
 							}
-							SettingValueString recPathSetting = SettingsManager.GetSetting(AppSettings.ScreenshotFolderPath) as SettingValueString;
+							SettingValueString screenshotPathSetting = SettingsManager.GetSetting(AppSettings.ScreenshotFolderPath) as SettingValueString;
 							{
-								string recPath = Path.Combine(driveRec, AppMeta.screenshotDefaultSubFolder);
-								if (!Directory.Exists(recPath))
+								string screenshotPath = Path.Combine(dataDrivePath, AppMeta.screenshotDefaultSubFolder);
+								if (!Directory.Exists(screenshotPath))
 								{
-									Directory.CreateDirectory(recPath);
+									Directory.CreateDirectory(screenshotPath);
 								}
-								recPathSetting.StringValue = recPath;
-								settingList[i] = recPathSetting;
+								screenshotPathSetting.StringValue = screenshotPath;
+								settingList[i] = screenshotPathSetting;
 								continue;
 							}
 						}
 					}
 
 
-					if (AppSettings.RunProgramAtStartup.Equals(b.SettingEntry))
+					if (AppSettings.RunProgramAtStartup.Equals(settingValue.SettingEntry))
 					{
-						if (b is SettingValueBool boolSetting
+						if (settingValue is SettingValueBool boolSetting
 						 && !boolSetting.BoolValue)
 						{
 							if (PlatformUtil.EnableProgramAtStartup(true))
 							{
-								SettingValueBool recPathSetting = SettingsManager.GetSetting(AppSettings.RunProgramAtStartup) as SettingValueBool;
+								SettingValueBool runAtStartupSetting = SettingsManager.GetSetting(AppSettings.RunProgramAtStartup) as SettingValueBool;
 								{
-									recPathSetting.BoolValue = true;
-									settingList[i] = recPathSetting;
+									runAtStartupSetting.BoolValue = true;
+									settingList[i] = runAtStartupSetting;
 									continue;
 								}
 							}
@@ -174,7 +174,7 @@ namespace MeetingControlServer.Core
 			connectionImpls = new List<MeetingControlImpl>();
 
 			MeetingAppDetector detector = new MeetingAppDetector();
-			MeetingControlProto.DeviceProfile device = StaticHelper_GetDeviceProfile();
+			MeetingControlProto.DeviceProfile device = GetServerDeviceProfile();
 
 			Dictionary<string, int> ipDict = new Dictionary<string, int>();
 
@@ -268,7 +268,7 @@ namespace MeetingControlServer.Core
 			_grpcServers.Clear();
 		}
 
-		internal MeetingControlProto.DeviceProfile StaticHelper_GetDeviceProfile()
+		internal MeetingControlProto.DeviceProfile GetServerDeviceProfile()
 		{
 			string deviceId = SettingsManager.GetSetting(AppSettings.DeviceId).StringValue;
 			string deviceName = PlatformUtil.GetComputerName();
@@ -370,8 +370,8 @@ namespace MeetingControlServer.Core
 		{
 			try
 			{
-				var ass = GetType().Assembly;
-				var resources = GetResourcesFromAssembly(filterresname, ass);
+				var assembly = GetType().Assembly;
+				var resources = GetResourcesFromAssembly(filterresname, assembly);
 				var appDataFolder = GetAppDataFolder();
 				foreach (var resource in resources)
 				{
@@ -389,7 +389,7 @@ namespace MeetingControlServer.Core
 						{
 							continue;
 						}
-						using (var stream = ass.GetManifestResourceStream(resource.ResourceName))
+						using (var stream = assembly.GetManifestResourceStream(resource.ResourceName))
 						{
 							//add ressource to list
 							allresources[resource.ResourceName] = new ResourceInfo(resource.ResourceName, resource.FileName, stream.Length);

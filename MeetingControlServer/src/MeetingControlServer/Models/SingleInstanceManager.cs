@@ -6,7 +6,7 @@ namespace MeetingControlServer.Models
 {
     public static class SingleInstanceManager
     {
-        private static Mutex mu;
+        private static Mutex _mutex;
         private static Task _listenerTask;
         private const string MutexName = "meetingcontrol-mutex-df247b19-d2f0-4111-9958-fdeb8fa7f085";
         private const string WaitHandleName = "meetingcontrol-wait-df247b19-d2f0-4111-9958-fdeb8fa7f085";
@@ -14,7 +14,7 @@ namespace MeetingControlServer.Models
         public static void SingleInstanceCheck()
         {
             bool createdNew;
-            mu = new Mutex(true, MutexName, out createdNew);
+            _mutex = new Mutex(true, MutexName, out createdNew);
             if (!createdNew)
             {
                 CreateWaitHandle().Set();
