@@ -149,7 +149,6 @@ namespace App.Client
                 {
                     BeginInvoke(new Action(() => MessageBox.Show("Downloading premium version is failed.")));
                 }
-                fileDownload = null;
             }
             catch (Exception)
             {

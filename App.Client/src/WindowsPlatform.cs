@@ -66,7 +66,6 @@ namespace App.Client
 		{
 			WindowRect rect = new WindowRect();
 			SetForegroundWindow(hWnd);
-			rect = new WindowRect();
 			GetWindowRect(hWnd, ref rect);
 			int x = (rect.Left + rect.Right) / 2;
 			int y = (rect.Top + rect.Bottom) / 2;
@@ -199,7 +198,7 @@ namespace App.Client
 				int desktopHorizontalResolution = GetDeviceCaps(hdc, (int) DisplayCapability.DesktopHorizontalResolution);
 				GetDeviceCaps(hdc, (int) DisplayCapability.LogicalPixelsY);
 				size = new Size(desktopHorizontalResolution, desktopVerticalResolution);
-				scale = (float) desktopVerticalResolution/(float) verticalResolution;
+				scale = (float) desktopVerticalResolution/verticalResolution;
 				result = true;
 			}
 			catch (Exception ex)

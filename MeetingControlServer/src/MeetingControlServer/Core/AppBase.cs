@@ -99,7 +99,7 @@ namespace MeetingControlServer.Core
 							{
 								continue;
 							}
-							SettingValueString recPathSetting = SettingsManager.GetSetting(AppSettings.RecordingFolderPath) as SettingValueString;
+							SettingValueString recPathSetting = SettingsManager.GetSetting(AppSettings.RecordingFolderPath);
 							{
 								string recPath = Path.Combine(dataDrivePath, AppMeta.recordingsDefaultSubFolder);
 								if (!Directory.Exists(recPath))
@@ -123,7 +123,7 @@ namespace MeetingControlServer.Core
 							{
 								continue;
 							}
-							SettingValueString screenshotPathSetting = SettingsManager.GetSetting(AppSettings.ScreenshotFolderPath) as SettingValueString;
+							SettingValueString screenshotPathSetting = SettingsManager.GetSetting(AppSettings.ScreenshotFolderPath);
 							{
 								string screenshotPath = Path.Combine(dataDrivePath, AppMeta.screenshotDefaultSubFolder);
 								if (!Directory.Exists(screenshotPath))
@@ -145,7 +145,7 @@ namespace MeetingControlServer.Core
 						{
 							if (PlatformUtil.EnableProgramAtStartup(true))
 							{
-								SettingValueBool runAtStartupSetting = SettingsManager.GetSetting(AppSettings.RunProgramAtStartup) as SettingValueBool;
+								SettingValueBool runAtStartupSetting = SettingsManager.GetSetting(AppSettings.RunProgramAtStartup);
 								{
 									runAtStartupSetting.BoolValue = true;
 									settingList[i] = runAtStartupSetting;

@@ -12,10 +12,6 @@ namespace MeetingControlServer.OS
             try
             {
                 FilterInfoCollection cameras = new FilterInfoCollection(FilterCategory.VideoInputDevice);
-                foreach (FilterInfo f in cameras)
-                {
-                }
-
                 return (cameras.Count > 0);
             }
             catch (Exception ex)
