@@ -358,7 +358,7 @@ namespace App.Client
         {
             if (!_dictionaryClients.TryGetValue(profile.DeviceId, out var entry))
             {
-                var item = new System.Windows.Forms.ListViewItem(profile.DeviceName, GetDeviceTypeIconIndex(profile.DeviceType));
+                var item = new System.Windows.Forms.ListViewItem(profile.DeviceName, GetDeviceTypeImageKey(profile.DeviceType));
                 item.Tag = profile.DeviceId;
                 _dictionaryClients[profile.DeviceId] = new ClientEntry(profile, item, DateTime.Now);
                 this.lv_Devices.BeginInvoke(new Action(() => Invoke_OnScreenSharingDeviceAlive(profile, item)));
@@ -427,12 +427,12 @@ namespace App.Client
 
         private void OnShowClipWindowResponse()
         {
-            this.BeginInvoke(new Action(OnShowClipWindowResponseAsync));
+            this.BeginInvoke(new Action(ShowClipWindow));
         }
 
         private void OnHideClipWindowResponse()
         {
-            this.BeginInvoke(new Action(OnHideClipWindowResponseAsync));
+            this.BeginInvoke(new Action(HideClipWindow));
         }
 
         private Rectangle OnGetClippedWindowBoundsResponse()
@@ -454,7 +454,7 @@ namespace App.Client
         }
         #endregion
 
-        private string GetDeviceTypeIconIndex(string deviceType)
+        private string GetDeviceTypeImageKey(string deviceType)
         {
             if (string.Equals(deviceType, "PC"))
                 return "Desktop";
@@ -618,12 +618,12 @@ namespace App.Client
             _progressDialog.ReportProgress(percent, null, string.Format(CultureInfo.CurrentCulture, "{0}%", percent));
         }
 
-        private void OnShowClipWindowResponseAsync()
+        private void ShowClipWindow()
         {
             this._areaForm.Show();
         }
 
-        private void OnHideClipWindowResponseAsync()
+        private void HideClipWindow()
         {
             this._areaForm.Hide();
         }

@@ -31,19 +31,19 @@ namespace MeetingControl.HashExtensions
         }
         internal static string DecryptText(string SN, string SD, byte[] cipherMessage)
         {
-            byte[] decryptedHex = DecryptBytes(SN, SD, cipherMessage);
-            if (decryptedHex != null)
-                return Encoding.ASCII.GetString(decryptedHex);
+            byte[] decryptedBytes = DecryptBytes(SN, SD, cipherMessage);
+            if (decryptedBytes != null)
+                return Encoding.ASCII.GetString(decryptedBytes);
             return null;
         }
-        static int aprefix = 64;
-        static int apostfix = 32;
+        static int saltPostfixLength = 64;
+        static int saltPrefixLength = 32;
         static byte[] publicSaltPrefix = Encoding.UTF8.GetBytes("映像委員会");
         static byte[] publicSaltPostfix = Encoding.UTF8.GetBytes("放送部");
         static void GetSaltP(string SN, string SD, out byte[] saltPrefix, out byte[] saltPostfix)
         {
-            saltPrefix = new byte[apostfix];
-            saltPostfix = new byte[aprefix];
+            saltPrefix = new byte[saltPrefixLength];
+            saltPostfix = new byte[saltPostfixLength];
             byte[] sp = Encoding.ASCII.GetBytes(publicSaltPrefix.ToString() + SD);
             for (int i = 0; i < saltPrefix.Length; i++)
             {
